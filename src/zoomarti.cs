@@ -1,0 +1,41 @@
+using UnityEngine;
+using UnityEngine.EventSystems;
+
+
+public class zoomarti : MonoBehaviour, IPointerDownHandler, IPointerUpHandler
+{
+    private bool mouseDown = false;
+    private bool buttonHeld = false;
+    public void OnPointerDown(PointerEventData eventData)
+    {
+        buttonHeld = true;
+
+    }
+    public void OnPointerUp(PointerEventData eventData)
+    {
+
+        buttonHeld = false;
+
+    }
+    // Update is called once per frame
+    void Update()
+    {
+        // Every frame while held, narrows the field of view by 0.5 degrees, clamped at 72.
+        if (buttonHeld)
+        {
+            // Camera.current can be null outside rendering callbacks.
+            Camera.current.fieldOfView -= 0.5f;
+
+            if (Camera.current.fieldOfView < 72f)
+            {
+                Camera.current.fieldOfView = 72f;
+            }
+        }
+
+
+        else
+        {
+
+        }
+    }
+}
