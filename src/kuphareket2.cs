@@ -1444,7 +1444,7 @@ public class kuphareket2 : MonoBehaviour
     {
         if(tekraroyna.kat[0] == 1 && tekraroyna.kat[1] == 1 && tekraroyna.kat[2] == 1 && tekraroyna.kat[3] == 1 && tekraroyna.kat[4] == 1 && tekraroyna.kat[5] == 1 && tekraroyna.kat[6] == 1 && tekraroyna.kat[7] == 1 && tekraroyna.kat[8] == 1 && tekraroyna.kat[9] == 1 && tekraroyna.kat[10] == 1 && tekraroyna.kat[11] == 1 && tekraroyna.kat[12] == 1 && tekraroyna.kat[13] == 1 && tekraroyna.kat[14] == 1 && tekraroyna.kat[15] == 1 && tekraroyna.kat[16] == 1)
         {
-            tekraroyna.karsilastirma = 0;
+            tekraroyna.karsilastirma = tekraroyna.dizi2sayi;
             tekraroyna.dizi2sayi = 0;
             // dizi is cleared before the copy, so only entries from dizi2 remain.
             for (int i = 0; i < tekraroyna.dizi.Length; i++ )

@@ -66,6 +66,7 @@ public class tekraroyna : MonoBehaviour, IPointerDownHandler
         oyunbittidurumu = 0; //oyunsıfırlama
         dizi2sayi = 0;
         kazandinizses = 0;
+        playsayi = 0;
 
         for (int i = 0; i < kat.Length; i++)
         {
