@@ -69,7 +69,7 @@ public class Rules : Play
         tekraroyna.bloksayisi = 27;
         Do("click Cube 13", "hold ilerihareket 1");
         Assert.Equal(28, tekraroyna.bloksayisi);
-        Assert.Single(Player.Objects.Where(o => o.name == "blok(Clone)"));
+        Assert.Single(Player.Objects, o => o.name == "blok(Clone)");
     }
 
     [Fact]
