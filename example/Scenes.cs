@@ -15,7 +15,7 @@ public static class Scenes
 
     public static void Menu()
     {
-        new GameObject("Main Camera").AddComponent<Camera>();
+        Make<Camera>("Main Camera", "MainCamera");
         var click = Make<AudioSource>("click");
         var muzik = Make<AudioSource>("muzik");
         Make<SpriteRenderer>("logoyazi1").sprite = new Sprite("logoyazi_tr");
@@ -54,7 +54,7 @@ public static class Scenes
         placed.Clear();
         fallen.Clear();
         tipped = false;
-        var camera = Make<Camera>("Main Camera");
+        var camera = Make<Camera>("Main Camera", "MainCamera");
         camera.fieldOfView = 100;
         camera.transform.position = new Vector3(13.4f, 4, -4);
         var click = Make<AudioSource>("click");

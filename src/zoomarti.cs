@@ -23,12 +23,11 @@ public class zoomarti : MonoBehaviour, IPointerDownHandler, IPointerUpHandler
         // Every frame while held, narrows the field of view by 0.5 degrees, clamped at 72.
         if (buttonHeld)
         {
-            // Camera.current can be null outside rendering callbacks.
-            Camera.current.fieldOfView -= 0.5f;
+            Camera.main.fieldOfView -= 0.5f;
 
-            if (Camera.current.fieldOfView < 72f)
+            if (Camera.main.fieldOfView < 72f)
             {
-                Camera.current.fieldOfView = 72f;
+                Camera.main.fieldOfView = 72f;
             }
         }
 

@@ -24,11 +24,11 @@ public class zoomeksi : MonoBehaviour , IPointerDownHandler, IPointerUpHandler
         // Every frame while held, widens the field of view by 0.5 degrees, clamped at 130.
         if (buttonHeld)
         {
-            Camera.current.fieldOfView += 0.5f;
+            Camera.main.fieldOfView += 0.5f;
 
-            if(Camera.current.fieldOfView>130f)
+            if(Camera.main.fieldOfView>130f)
             {
-                Camera.current.fieldOfView = 130f;
+                Camera.main.fieldOfView = 130f;
             }
         }
 

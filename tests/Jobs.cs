@@ -166,11 +166,11 @@ public class Jobs : Play
         Assert.True((camera.position - start).magnitude < 0.1f);
 
         Do("hold zoomarti 0.5");
-        Assert.Equal(85, Camera.current.fieldOfView);
+        Assert.Equal(85, Camera.main.fieldOfView);
         Do("hold zoomarti 1");
-        Assert.Equal(72, Camera.current.fieldOfView);
+        Assert.Equal(72, Camera.main.fieldOfView);
         Do("hold zoomeksi 2");
-        Assert.Equal(130, Camera.current.fieldOfView);
+        Assert.Equal(130, Camera.main.fieldOfView);
     }
 
     [Fact]

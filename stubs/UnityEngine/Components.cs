@@ -1,6 +1,7 @@
 // Stand-in for Unity's built-in components and the small types beside them, as the game's scripts
 // use them. Not Unity: nothing is drawn or heard; a sound prints its object's name.
 using System;
+using System.Linq;
 
 namespace UnityEngine
 {
@@ -38,9 +39,14 @@ namespace UnityEngine
     public class Camera : Behaviour
     {
         /// <summary>
-        /// The camera that drew the last frame.
+        /// The camera rendering right now: as in Unity, null outside rendering, and nothing renders here.
         /// </summary>
-        public static Camera current;
+        public static Camera current => null;
+
+        /// <summary>
+        /// The first active camera tagged MainCamera.
+        /// </summary>
+        public static Camera main => Player.Active.Select(o => o.GetComponent<Camera>()).FirstOrDefault(c => c != null && c.gameObject.tag == "MainCamera");
 
         public float fieldOfView = 60;
     }

@@ -103,7 +103,6 @@ namespace UnityEngine
                 objects.Remove(o);
             }
             doomed.Clear();
-            Camera.current = Active.Select(o => o.GetComponent<Camera>()).FirstOrDefault(c => c != null);
         }
 
         /// <summary>
