@@ -64,6 +64,8 @@ if(tekraroyna.sirakimde == 1){
 // result.
 tekraroyna.ikiblokdusmekontrolu = -100;
 
+// Only the round's first result counts toward the interstitial.
+if(tekraroyna.kazandinizses == 1){
 PlayerPrefs.SetInt("ReklamAd", PlayerPrefs.GetInt("ReklamAd") + 1);
 Debug.Log(PlayerPrefs.GetInt("ReklamAd"));
 int ReklamAdLoad = PlayerPrefs.GetInt("ReklamAd");
@@ -73,6 +75,7 @@ if(ReklamAdLoad == 5){
   gecisreklamigoster();
   PlayerPrefs.SetInt("ReklamAd",  0);
 }}
+}
 
 
 }

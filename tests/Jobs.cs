@@ -242,6 +242,8 @@ public class Jobs : Play
         Assert.Equal("Untagged", Find("zemin").tag);
         Assert.Contains("interstitial YOUR_AD_UNIT_ID shown", printed);
         Assert.Equal(0, PlayerPrefs.GetInt("ReklamAd"));
+        Player.Send(Find("denge"), "OnTriggerEnter", Find("denge").GetComponent<Collider>());
+        Assert.Equal(0, PlayerPrefs.GetInt("ReklamAd"));
         Assert.Equal(2.3f, Find("scoreboard").transform.position.y);
     }
 
