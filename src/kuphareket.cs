@@ -55,8 +55,10 @@ public class kuphareket : MonoBehaviour {
         tekraroyna.ikiblokdusmekontrolu = 0;
     }
 	void OnMouseUp(){
-		// Assumes a block was clicked first, since x is set in OnMouseDown.
-		x.GetComponent<Renderer> ().material.color =Color.white;
+		// A spawn since the click leaves x null, so there is nothing to recolour.
+		if (x != null) {
+			x.GetComponent<Renderer> ().material.color =Color.white;
+		}
     }
 	void OnMouseDrag(){
 	}
