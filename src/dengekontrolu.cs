@@ -102,4 +102,11 @@ if(ReklamAdLoad == 5){
 
         gecisreklami.Show();
     }
+
+    // Releases the interstitial when the scene that made it unloads.
+    void OnDestroy(){
+        if(gecisreklami != null){
+            gecisreklami.Destroy();
+        }
+    }
 }

@@ -1,7 +1,8 @@
 // Stand-in for the Unity player loop. Not Unity: a plain loop that the host (example/) drives. It
 // loads scenes by build index, runs frames of a fixed 1/60 s (Start once, then Update, coroutines,
-// the host's physics, end-of-frame destruction), sends messages by name and pointer events through
-// the EventSystems interfaces, and prints an exception in a message instead of stopping.
+// the host's physics, end-of-frame destruction), sends OnDestroy to what a scene change or the end
+// of a frame destroys, sends messages by name and pointer events through the EventSystems
+// interfaces, and prints an exception in a message instead of stopping.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -55,8 +56,8 @@ namespace UnityEngine
 
         public static void Load(int index)
         {
-            foreach (var o in objects)
-                o.destroyed = true;
+            foreach (var o in objects.ToList())
+                Destroyed(o);
             objects = new List<GameObject>();
             doomed.Clear();
             routines.Clear();
@@ -99,10 +100,20 @@ namespace UnityEngine
             Physics?.Invoke();
             foreach (var o in doomed)
             {
-                o.destroyed = true;
+                Destroyed(o);
                 objects.Remove(o);
             }
             doomed.Clear();
+        }
+
+        /// <summary>
+        /// Sends OnDestroy to the object's scripts that have started, then marks it destroyed.
+        /// </summary>
+        private static void Destroyed(GameObject o)
+        {
+            foreach (var behaviour in o.components.OfType<MonoBehaviour>().Where(b => b.started).ToList())
+                Call(behaviour, "OnDestroy");
+            o.destroyed = true;
         }
 
         /// <summary>

@@ -39,6 +39,11 @@ namespace GoogleMobileAds.Api
             client.ShowInterstitial();
         }
 
+        public void Destroy()
+        {
+            client.DestroyInterstitial();
+        }
+
         void IAdListener.FireAdLoaded() { AdLoaded?.Invoke(this, EventArgs.Empty); }
         void IAdListener.FireAdFailedToLoad(string message) { AdFailedToLoad?.Invoke(this, new AdFailedToLoadEventArgs { Message = message }); }
         void IAdListener.FireAdOpened() { AdOpened?.Invoke(this, EventArgs.Empty); }
