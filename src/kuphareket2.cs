@@ -356,8 +356,8 @@ public class kuphareket2 : MonoBehaviour
             tekraroyna.karsilastirma++;
             akillioyna();
             tekraroyna.karsilastirma++;
-            // Wraps the write index to the front of dizi once it reaches 100.
-            if (tekraroyna.karsilastirma == 100)
+            // Wraps the write index to the front of dizi once it reaches its length.
+            if (tekraroyna.karsilastirma == tekraroyna.dizi.Length)
             {
                 tekraroyna.karsilastirma = 0;
             }
