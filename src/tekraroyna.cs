@@ -46,7 +46,7 @@ public class tekraroyna : MonoBehaviour, IPointerDownHandler
     /// </summary>
     System.Collections.IEnumerator ChangeLevel()
     {
-        float fadeTime = GameObject.Find("Fade").GetComponent<Fading>().BeginFade(1);
+        GameObject.Find("Fade").GetComponent<Fading>().BeginFade(1);
         yield return new WaitForSeconds(2f);
         Application.LoadLevel(Application.loadedLevel);
     }
