@@ -5,7 +5,7 @@ using UnityEngine.UI;
 using Xunit;
 
 /// <summary>
-/// One test a job of plan.md, through the scenes as the start command lays them out.
+/// One test a job of the game, through the scenes as the start command lays them out.
 /// </summary>
 public class Jobs : Play
 {

@@ -60,7 +60,7 @@ public abstract class Play : IDisposable
     protected static void FreePlay() => Do("tap serbestoyna", "wait 27");
 
     /// <summary>
-    /// The player's move on Cube 4 (block 5, layer 1), through the first commit's own buttons.
+    /// The player's move on Cube 4 (block 5, layer 1), through the game's own buttons.
     /// </summary>
     protected static void PullCube4() => Do("click Cube 4", "hold ilerihareket2 1");
 
