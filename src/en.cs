@@ -23,9 +23,9 @@ public AudioSource click;
     tekraroyna.dil = 1;
       PlayerPrefs.SetInt("dilsayisi" , 1);
       // Dims the tr button to half alpha and makes this one opaque to mark the active language.
-      Color colorake = GameObject.Find("tr").GetComponent<Image>().color;
-      colorake.a = 0.5f;
-      GameObject.Find("tr").GetComponent<Image>().color = colorake;
+      Color trcolor = GameObject.Find("tr").GetComponent<Image>().color;
+      trcolor.a = 0.5f;
+      GameObject.Find("tr").GetComponent<Image>().color = trcolor;
 
       Color color = gameObject.GetComponent<Image>().color;
       color.a = 1f;
